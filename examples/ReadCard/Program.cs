@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 
-using DeviceConnections;
-
 namespace ReadCard
 {
     /// <summary>

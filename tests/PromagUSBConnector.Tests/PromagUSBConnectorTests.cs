@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 
-using DeviceConnections;
 using Xunit;
 
 namespace PromagUSBConnector.Tests
