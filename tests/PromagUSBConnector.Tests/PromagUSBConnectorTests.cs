@@ -16,6 +16,7 @@ namespace PromagUSBConnector.Tests
 
         readonly List<string> _events = new List<string>();
         readonly ManualResetEventSlim _disconnected = new ManualResetEventSlim(false);
+        readonly SemaphoreSlim _errors = new SemaphoreSlim(0);
 
         /// <summary>
         /// Cria o conector como o sistema de controle de acesso, e anota cada evento que ele levanta
@@ -30,7 +31,11 @@ namespace PromagUSBConnector.Tests
                 Record("disconnected " + idDevice);
                 _disconnected.Set();
             };
-            connector.DeviceConnError += (sender, e) => Record("error " + e.IdDevice + " " + e.Error);
+            connector.DeviceConnError += (sender, e) =>
+            {
+                Record("error " + e.IdDevice + " " + e.Error);
+                _errors.Release();
+            };
             return connector;
         }
 
@@ -60,19 +65,23 @@ namespace PromagUSBConnector.Tests
         }
 
         [Fact]
-        public void ReadCard_FrameInTwoPieces_RaisesOneCardEventThenDisconnects()
+        public void ReadCard_ReportsUnreadableFrames_ThenFrameInTwoPiecesRaisesOneCardEventThenDisconnects()
         {
             using (VirtualReader reader = new VirtualReader(42))
             {
                 PromagUSBConnector connector = NewConnector("42");
                 Assert.True(connector.ConnectCOM());
 
+                reader.Send("\x02\r\n");
+                Assert.True(_errors.Wait(TimeSpan.FromSeconds(10)));
+                reader.Send("\u00020A1B2C3D4E5F\r\n");
+                Assert.True(_errors.Wait(TimeSpan.FromSeconds(10)));
                 reader.Send("\x02");
                 Thread.Sleep(300);
                 reader.Send("0A1B2C3D\r\n");
 
                 Assert.True(_disconnected.Wait(TimeSpan.FromSeconds(10)));
-                Assert.Equal(new[] { "connected 7", "card 7 1780797 10", "disconnected 7" }, _events);
+                Assert.Equal(new[] { "connected 7", "error 7 " + ErrOperation, "error 7 " + ErrOperation, "card 7 1780797 10", "disconnected 7" }, _events);
             }
         }
 

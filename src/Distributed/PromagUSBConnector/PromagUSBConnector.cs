@@ -102,7 +102,7 @@ namespace PromagUSBConnector{
                 this._lastError = LastError.RESULT_ERR_OPERATION;
                 _lastErrorString = this.GetStringFromLastError();
                 this.ErrorConnectingDevice(this, new DeviceConnErrorEventArgs(_idDevice, _name, _ip, DateTime.Now, _lastErrorString));
-                this._connected = true;
+                this._connected = false;
                 return false;
             }
 		}
@@ -151,21 +151,32 @@ namespace PromagUSBConnector{
 
             if (card.Contains("\r\n"))
             {
-                this.card = this.card.Trim().Replace("\x02", string.Empty).Replace("\x1B", string.Empty);
+                try
+                {
+                    this.card = this.card.Trim().Replace("\x02", string.Empty).Replace("\x1B", string.Empty);
 
-                if (this.card.Length > 8)
-                {
-                    data1 = this.card.Substring(0, 2);
-                    data2 = this.card.Substring(2, this.card.Length - 2);
-                    data3 = Convert.ToUInt32(data1,16).ToString();
-                    data4 = Convert.ToUInt32(data2, 16).ToString();
+                    if (this.card.Length > 8)
+                    {
+                        data1 = this.card.Substring(0, 2);
+                        data2 = this.card.Substring(2, this.card.Length - 2);
+                        data3 = Convert.ToUInt32(data1,16).ToString();
+                        data4 = Convert.ToUInt32(data2, 16).ToString();
+                    }
+                    else
+                    {
+                        data1 = this.card.Substring(0, 2);
+                        data2 = this.card.Substring(2, this.card.Length - 2);
+                        data3 = Convert.ToUInt32(data1, 16).ToString();
+                        data4 = Convert.ToUInt32(data2, 16).ToString();
+                    }
                 }
-                else
+                catch
                 {
-                    data1 = this.card.Substring(0, 2);
-                    data2 = this.card.Substring(2, this.card.Length - 2);
-                    data3 = Convert.ToUInt32(data1, 16).ToString();
-                    data4 = Convert.ToUInt32(data2, 16).ToString();
+                    this.card = string.Empty;
+                    this._lastError = LastError.RESULT_ERR_OPERATION;
+                    _lastErrorString = this.GetStringFromLastError();
+                    this.ErrorConnectingDevice(this, new DeviceConnErrorEventArgs(_idDevice, _name, _ip, DateTime.Now, _lastErrorString));
+                    return;
                 }
 
                 this.card = string.Empty;
