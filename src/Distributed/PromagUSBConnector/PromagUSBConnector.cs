@@ -144,10 +144,10 @@ namespace PromagUSBConnector{
         {            
             this.card += number;
 
-            string data1 = string.Empty;
-            string data2 = string.Empty;
-            string data3 = string.Empty;
-            string data4 = string.Empty;
+            string customIdHex = string.Empty;
+            string cardNumberHex = string.Empty;
+            string customId = string.Empty;
+            string cardNumber = string.Empty;
 
             if (card.Contains("\r\n"))
             {
@@ -157,17 +157,17 @@ namespace PromagUSBConnector{
 
                     if (this.card.Length > 8)
                     {
-                        data1 = this.card.Substring(0, 2);
-                        data2 = this.card.Substring(2, this.card.Length - 2);
-                        data3 = Convert.ToUInt32(data1,16).ToString();
-                        data4 = Convert.ToUInt32(data2, 16).ToString();
+                        customIdHex = this.card.Substring(0, 2);
+                        cardNumberHex = this.card.Substring(2, this.card.Length - 2);
+                        customId = Convert.ToUInt32(customIdHex,16).ToString();
+                        cardNumber = Convert.ToUInt32(cardNumberHex, 16).ToString();
                     }
                     else
                     {
-                        data1 = this.card.Substring(0, 2);
-                        data2 = this.card.Substring(2, this.card.Length - 2);
-                        data3 = Convert.ToUInt32(data1, 16).ToString();
-                        data4 = Convert.ToUInt32(data2, 16).ToString();
+                        customIdHex = this.card.Substring(0, 2);
+                        cardNumberHex = this.card.Substring(2, this.card.Length - 2);
+                        customId = Convert.ToUInt32(customIdHex, 16).ToString();
+                        cardNumber = Convert.ToUInt32(cardNumberHex, 16).ToString();
                     }
                 }
                 catch
@@ -180,7 +180,7 @@ namespace PromagUSBConnector{
                 }
 
                 this.card = string.Empty;
-                this.RFIDCardVerify(this, new RFIDCardVerifyEventArgs(this._idDevice, _name, "", Convert.ToUInt32(data4), Convert.ToUInt32(data3)));
+                this.RFIDCardVerify(this, new RFIDCardVerifyEventArgs(this._idDevice, _name, "", Convert.ToUInt32(cardNumber), Convert.ToUInt32(customId)));
                 this.Disconnect();
             }
             
