@@ -146,8 +146,8 @@ namespace PromagUSBConnector{
 
             string customIdHex = string.Empty;
             string cardNumberHex = string.Empty;
-            string customId = string.Empty;
-            string cardNumber = string.Empty;
+            uint customId = 0;
+            uint cardNumber = 0;
 
             if (card.Contains("\r\n"))
             {
@@ -159,15 +159,15 @@ namespace PromagUSBConnector{
                     {
                         customIdHex = this.card.Substring(0, 2);
                         cardNumberHex = this.card.Substring(2, this.card.Length - 2);
-                        customId = Convert.ToUInt32(customIdHex,16).ToString();
-                        cardNumber = Convert.ToUInt32(cardNumberHex, 16).ToString();
+                        customId = Convert.ToUInt32(customIdHex,16);
+                        cardNumber = Convert.ToUInt32(cardNumberHex, 16);
                     }
                     else
                     {
                         customIdHex = this.card.Substring(0, 2);
                         cardNumberHex = this.card.Substring(2, this.card.Length - 2);
-                        customId = Convert.ToUInt32(customIdHex, 16).ToString();
-                        cardNumber = Convert.ToUInt32(cardNumberHex, 16).ToString();
+                        customId = Convert.ToUInt32(customIdHex, 16);
+                        cardNumber = Convert.ToUInt32(cardNumberHex, 16);
                     }
                 }
                 catch
@@ -180,7 +180,7 @@ namespace PromagUSBConnector{
                 }
 
                 this.card = string.Empty;
-                this.RFIDCardVerify(this, new RFIDCardVerifyEventArgs(this._idDevice, _name, "", Convert.ToUInt32(cardNumber), Convert.ToUInt32(customId)));
+                this.RFIDCardVerify(this, new RFIDCardVerifyEventArgs(this._idDevice, _name, "", cardNumber, customId));
                 this.Disconnect();
             }
             
