@@ -70,7 +70,6 @@ namespace PromagUSBConnector{
             this._parity = "None";
             this._stopBits = "One";
             this._dataBits = "8";
-            this._portName = "Promag";
 
             this._portName = "COM" + COMPort;
 
