@@ -1223,7 +1223,7 @@ namespace PromagUSBConnector{
         }
         #endregion
 
-        #region ReadTag
+        #region WriteTag
         /// <summary>
         /// Escreve o cartão
         /// </summary>
@@ -1410,7 +1410,7 @@ namespace PromagUSBConnector{
         #endregion
 
 
-        #region CheckRFLogDataBasedeInbioPassage
+        #region SendInbioInformation
         public override bool SendInbioInformation()
         {
             return true;
